@@ -108,7 +108,7 @@ namespace TestConsole
             Console.WriteLine();
             // Running the same settings over ciphertext turns it back into plaintext, because the
             // reflector makes each keyed pass its own inverse.
-            encrypt(enigma, "ZWZQPKUNURNLEFAIAMIZ");
+            encrypt(enigma, "XUNLSFENDINLNAGUWAIA");
         }
 
         private void enigmaTest3()
